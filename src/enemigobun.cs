@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class enemigobun : MonoBehaviour
+{
+	public GameObject enemigo;
+	public enemigobun()
+	{
+	}
+	
+	/// <summary>
+	/// Any collider activates enemigo, then the trigger removes itself so it fires once.
+	/// </summary>
+	public virtual void OnTriggerEnter() 
+	{
+		enemigo.active = true;
+		UnityEngine.Object.Destroy(gameObject);
+	}
+}

@@ -1,0 +1,17 @@
+using UnityEngine;
+
+public class siguiente3 : MonoBehaviour {
+	public  float tiempo;
+	public  float suma;
+	
+	public  void Start(){
+		// Deadline equals the start time plus suma seconds.
+		tiempo=  Time.time+suma;
+	}
+	
+	public  void Update(){
+		// Once the deadline passes, "nivel 6" is loaded.
+		if(Time.time > tiempo + 0)
+		Application.LoadLevel("nivel 6");
+	}
+}

@@ -1,0 +1,45 @@
+using UnityEngine;
+
+[System.Serializable]
+public class soundPer : MonoBehaviour
+{
+	public AudioSource sonido;
+	public float vol;
+	public float velocidad = 0.1f;
+	public bool suena;
+
+	// Use this for initialization
+	public void Start ()
+	{
+		// Applies the inspector volume at start.
+		sonido.volume = vol;
+		suena = false;
+	}
+
+	// Update is called once per frame
+	public void Update ()
+	{
+	
+		// Once Sound1 is called, this fades at velocidad per second; from 0.8 at 0.1 it takes 8
+		// seconds.
+		if (suena && sonido.volume > 0) {
+			sonido.volume -= velocidad * Time.deltaTime;
+		}
+		if (sonido.volume < 0) {
+			sonido.volume = 0;
+			suena = false;
+		}
+	}
+
+
+	public void Sound ()
+	{
+		// Leaves suena unchanged, so a running fade continues from 0.8.
+		sonido.volume = 0.8f;
+	}
+
+	public void Sound1 ()
+	{
+		suena = true;
+	}
+}

@@ -1,0 +1,19 @@
+using System;
+using UnityEngine;
+[Serializable]
+public class susto : MonoBehaviour
+{
+	public GameObject enemigo;
+	public susto()
+	{
+	}
+	
+	/// <summary>
+	/// Any collider activates enemigo, then the trigger removes itself so it fires once.
+	/// </summary>
+	public virtual void OnTriggerEnter() 
+	{
+		enemigo.active = true;
+		UnityEngine.Object.Destroy(gameObject);
+	}
+}
