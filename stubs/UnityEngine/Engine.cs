@@ -63,6 +63,7 @@ namespace UnityEngine {
 			Application.loadedLevelName = "";
 			Input.Clear ();
 			Physics.contacts.Clear ();
+			LevelLoaded = null;
 		}
 
 		// The host's input for the next frame.
@@ -200,6 +201,9 @@ namespace UnityEngine {
 			}
 			catch (TargetInvocationException e) {
 				Report (script, name, e.InnerException);
+			}
+			catch (ArgumentException e) {
+				Report (script, name, e);
 			}
 			return true;
 		}

@@ -1,0 +1,211 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>Language, hints, lockers, pickups, the camera battery and sounds.</summary>
+public class GameTests {
+	public GameTests () {
+		Engine.Reset ();
+	}
+
+	static GameObject Box (string name, Vector3 position, string tag = "Untagged", bool trigger = false) {
+		GameObject go = new GameObject (name) { tag = tag };
+		go.transform.position = position;
+		go.AddComponent<Collider> ().isTrigger = trigger;
+		return go;
+	}
+
+	static int Count (string line) { return Engine.Lines.Count (l => l == line); }
+
+	[Fact]
+	public void TheLanguageCarriesIntoTheNextLevel () {
+		mainmenu menu = MenuScene.Build ();
+		Engine.Frame ();
+		ControlIdioma control = null;
+		DoorMsm hint = null;
+		Engine.LevelLoaded = level => {
+			control = new GameObject ("Idioma") { tag = "Idioma" }.AddComponent<ControlIdioma> ();
+			control.esp = new GameObject ("esp");
+			control.eng = new GameObject ("eng");
+			hint = new GameObject ("msm") { tag = "msm" }.AddComponent<DoorMsm> ();
+			hint.tiempo = 10;
+			new GameObject ("msm1") { tag = "msm1" }.AddComponent<DoorMsm1> ();
+		};
+		menu.idioma.SendMessage ("Esp");
+		Application.LoadLevel ("nivel1");
+		Engine.Frame ();
+		Engine.Run (0.1f);
+		Assert.True (control.esp.activeSelf);
+		Assert.False (control.eng.activeSelf);
+		hint.SendMessage ("PickUpItem");
+		Engine.Frame ();
+		Assert.Equal (new [] { "NECESITAS UNA LLAVE" }, Engine.Texts);
+		Engine.Objects.Single (o => o.GetComponent<Language> () != null).SendMessage ("Eng");
+		Engine.Run (0.1f);
+		Assert.True (control.eng.activeSelf);
+		Assert.Equal (new [] { "FIND THE KEY" }, Engine.Texts);
+	}
+
+	[Fact]
+	public void DoorMsmShowsItsHintForTiempoSeconds () {
+		GameObject cam = new GameObject ("camera") { tag = "MainCamera" };
+		cam.AddComponent<Camera> ();
+		usablePC use = new GameObject ("player").AddComponent<usablePC> ();
+		use.buton = new GameObject ("button").AddComponent<GUITexture> ();
+		use.rayMask = -1;
+		DoorMsm door = Box ("door", new Vector3 (0, 0, 2), "Usable").AddComponent<DoorMsm> ();
+		door.tiempo = 2;
+		door.English ();
+		Engine.Frame ();
+		Engine.PressKey ("p");
+		Engine.Frame ();
+		Assert.Equal (new [] { "FIND THE KEY" }, Engine.Texts);
+		Engine.Run (1.9f);
+		Assert.Equal (new [] { "FIND THE KEY" }, Engine.Texts);
+		Engine.Run (0.2f);
+		Assert.Empty (Engine.Texts);
+	}
+
+	[Fact]
+	public void MensajeSwapsTheValvesOnceAndShowsWhileThePlayerIsInside () {
+		mensaje gasHint = Box ("mensaje", new Vector3 (5, 0, 0), trigger: true).AddComponent<mensaje> ();
+		gasHint.valve = new GameObject ("valve");
+		gasHint.valve1 = new GameObject ("valve1");
+		gasHint.valvula = new GameObject ("valvula");
+		gasHint.valvula1 = new GameObject ("valvula1");
+		gasHint.enemigo = new GameObject ("enemigo");
+		gasHint.gas = new GameObject ("gas");
+		gasHint.enemigo.SetActive (false);
+		gasHint.gas.SetActive (false);
+		gasHint.English ();
+		GameObject player = Box ("player", new Vector3 (0, 0, 0), "Player");
+		Engine.Frame ();
+		Assert.False (gasHint.valve.activeSelf);
+		player.transform.position = new Vector3 (5, 0, 0);
+		Engine.Frame ();
+		Assert.True (gasHint.valve.activeSelf && gasHint.valve1.activeSelf && gasHint.enemigo.activeSelf && gasHint.gas.activeSelf);
+		Assert.False (gasHint.valvula.activeSelf || gasHint.valvula1.activeSelf);
+		Assert.Equal (new [] { "CLOSE GAS TANKS" }, Engine.Texts);
+		player.transform.position = new Vector3 (0, 0, 0);
+		Engine.Frame ();
+		Assert.Empty (Engine.Texts);
+		gasHint.enemigo.SetActive (false);
+		player.transform.position = new Vector3 (5, 0, 0);
+		Engine.Frame ();
+		Assert.Equal (new [] { "CLOSE GAS TANKS" }, Engine.Texts);
+		Assert.False (gasHint.enemigo.activeSelf);
+	}
+
+	[Fact]
+	public void LockersOpenAndShutInTurnAndBreathingPlaysAtMostEveryTiempo () {
+		GameObject locker = new GameObject ("locker");
+		locker.AddComponent<Animation> ();
+		casillero casi = new GameObject ("casillero").AddComponent<casillero> ();
+		casi.ava = locker;
+		casi.abrirAnim = "abrir";
+		casi.cerrarAnim = "cerrar";
+		casi.paciente = new GameObject ("paciente");
+		Engine.Frame ();
+		casi.SendMessage ("PickUpItem");
+		Assert.True (locker.animation.IsPlaying ("abrir"));
+		Assert.Equal ("SendMessage Busca1 has no receiver!", Engine.Lines.Last ());
+		casi.SendMessage ("PickUpItem");
+		Assert.True (locker.animation.IsPlaying ("cerrar"));
+		Assert.Equal ("SendMessage Busca has no receiver!", Engine.Lines.Last ());
+
+		GameObject player = Box ("player", new Vector3 (0, 0, 0), "Player");
+		AudioClip[] breaths = { new AudioClip ("breath", 0.5f), new AudioClip ("gasp", 0.5f) };
+		player.AddComponent<respirar> ().walkSound = breaths;
+		casillerosresp inside = Box ("inside", new Vector3 (0, 0, 0), trigger: true).AddComponent<casillerosresp> ();
+		inside.jugador = player;
+		inside.tiempo = 1;
+		Engine.Run (0.5f);
+		Assert.Single (Engine.Played);
+		Assert.Contains (Engine.Played [0], breaths);
+		Engine.Run (1);
+		Assert.Equal (2, Engine.Played.Count);
+		player.transform.position = new Vector3 (9, 0, 0);
+		Engine.Run (3);
+		Assert.Equal (2, Engine.Played.Count);
+	}
+
+	[Fact]
+	public void PickupsCountAndTwoOpenTheDoorsOnce () {
+		GameObject player = new GameObject ("player");
+		count counter = player.AddComponent<count> ();
+		counter.puerta = new GameObject ("puerta");
+		counter.puerta1 = new GameObject ("puerta1");
+		counter.puerta.SetActive (false);
+		counter.puerta1.SetActive (false);
+		counter.door = new GameObject ("door");
+		counter.door1 = new GameObject ("door1");
+		documentos paper = new GameObject ("documentos").AddComponent<documentos> ();
+		paper.jugador = player;
+		paper.docEsp = new GameObject ("docEsp");
+		paper.docIng = new GameObject ("docIng");
+		paper.boton = new GameObject ("boton");
+		paper.docEsp.SetActive (false);
+		paper.docIng.SetActive (false);
+		paper.boton.SetActive (false);
+		usb stick = new GameObject ("usb").AddComponent<usb> ();
+		stick.jugador = player;
+		Engine.Frame ();
+		paper.SendMessage ("English");
+		paper.SendMessage ("PickUpItem");
+		Engine.Frame ();
+		Assert.True (paper.docIng.activeSelf && paper.boton.activeSelf);
+		Assert.False (paper.docEsp.activeSelf);
+		Assert.False (paper);
+		Assert.Equal (1, counter.cantidad);
+		Assert.False (counter.puerta.activeSelf);
+		stick.SendMessage ("PickUpItem");
+		Engine.Frame ();
+		Assert.True (counter.puerta.activeSelf && counter.puerta1.activeSelf);
+		Assert.False (counter.door || counter.door1 || counter);
+		counter.puerta.SetActive (false);
+		Engine.Frame ();
+		Assert.False (counter.puerta.activeSelf);
+	}
+
+	[Fact]
+	public void TheCameraBatteryDrainsFlickersEmptiesAndRefills () {
+		camBatery battery = new GameObject ("battery").AddComponent<camBatery> ();
+		battery.cam = new GameObject ("cam");
+		battery.maxBatteryLife = 10;
+		battery.flickerStart = 5;
+		battery.flickerSpeed = 0.5f;
+		Engine.Run (4);
+		Assert.InRange (battery.curBatteryLife, 5.9f, 6.1f);
+		Assert.Equal (0, Count ("SendMessage Recibir has no receiver!"));
+		Assert.Equal (240, Count ("SendMessage Recibir1 has no receiver!"));
+		Engine.Control bar = Engine.Drawn.Single (c => c.kind == "Group");
+		Assert.Equal (battery.curBatteryLife * 3.6f, bar.rect.width, 3);
+		Assert.Equal (Color.white, bar.color);
+		Engine.Run (4);
+		Assert.InRange (Count ("SendMessage Recibir has no receiver!"), 1, 239);
+		Assert.Equal (Color.red, Engine.Drawn.Single (c => c.kind == "Group").color);
+		Engine.Run (3);
+		Assert.Equal (0, battery.curBatteryLife);
+		Engine.Lines.Clear ();
+		Engine.Run (1);
+		Assert.Equal (60, Count ("SendMessage Recibir has no receiver!"));
+		Assert.Equal (0, Count ("SendMessage Recibir1 has no receiver!"));
+		battery.SendMessage ("Sumar");
+		Assert.Equal (10, battery.curBatteryLife);
+	}
+
+	[Fact]
+	public void SoundPerFadesToSilenceAfterSound1 () {
+		soundPer fade = new GameObject ("fade").AddComponent<soundPer> ();
+		fade.sonido = fade.gameObject.AddComponent<AudioSource> ();
+		fade.vol = 0.5f;
+		Engine.Run (1);
+		Assert.Equal (0.5f, fade.sonido.volume);
+		fade.SendMessage ("Sound1");
+		Engine.Run (2);
+		Assert.InRange (fade.sonido.volume, 0.29f, 0.31f);
+		Engine.Run (4);
+		Assert.Equal (0, fade.sonido.volume);
+		Assert.False (fade.suena);
+	}
+}
