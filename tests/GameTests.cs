@@ -208,4 +208,95 @@ public class GameTests {
 		Assert.Equal (0, fade.sonido.volume);
 		Assert.False (fade.suena);
 	}
+
+	[Fact]
+	public void TecladoTurnsTheLightsOffAndShowsItsTwoHintsInTurn () {
+		teclado keypad = new GameObject ("teclado").AddComponent<teclado> ();
+		keypad.enemigo = new GameObject ("enemigo");
+		keypad.auq = new GameObject ("auq");
+		keypad.luces = new GameObject ("luces");
+		keypad.enemigo.SetActive (false);
+		keypad.auq.SetActive (false);
+		keypad.sonido = keypad.transform;
+		keypad.lejos = new GameObject ("lejos").transform;
+		keypad.lejos.position = new Vector3 (0, -50, 0);
+		keypad.tiempo = 2;
+		keypad.English ();
+		Engine.Frame ();
+		keypad.SendMessage ("PickUpItem");
+		Assert.Equal (-50, keypad.transform.position.y);
+		Assert.False (keypad.luces.activeSelf);
+		Assert.True (keypad.enemigo.activeSelf && keypad.auq.activeSelf);
+		Engine.Run (2.9f);
+		Assert.Equal (new [] { "RETURNS THE ELECTRICITY" }, Engine.Texts);
+		Engine.Run (0.2f);
+		Assert.Equal (new [] { "HIDE IN THE LOCKER" }, Engine.Texts);
+		Engine.Run (2);
+		Assert.False (keypad);
+	}
+
+	[Fact]
+	public void ThreePiecesOfEvidenceShowCuboAndATouchOnThePaperClosesTheDocuments () {
+		recolectapru evidence = new GameObject ("evidence").AddComponent<recolectapru> ();
+		evidence.cubo = new GameObject ("cubo");
+		evidence.cubo.SetActive (false);
+		evidence.mensaje = "ESCAPE";
+		evidence.tiempo = 1;
+		Engine.Frame ();
+		for (int i = 0; i < 3; i++)
+			evidence.SendMessage ("aumentar");
+		Engine.Frame ();
+		Assert.True (evidence.cubo.activeSelf);
+		Assert.Equal (new [] { "EVIDENCE:3/3", "ESCAPE" }, Engine.Texts);
+		Engine.Run (1.1f);
+		Assert.False (evidence);
+		Assert.True (evidence.cubo.activeSelf);
+
+		close closer = new GameObject ("close").AddComponent<close> ();
+		closer.doc = new GameObject ("doc");
+		closer.doc1 = new GameObject ("doc1");
+		closer.paper = new GameObject ("paper").AddComponent<GUITexture> ();
+		closer.paper.pixelInset = new Rect (100, 100, 200, 300);
+		Engine.Touch (TouchPhase.Began, new Vector2 (50, 150));
+		Engine.Frame ();
+		Assert.True (closer.doc);
+		Engine.Touch (TouchPhase.Began, new Vector2 (150, 150));
+		Engine.Frame ();
+		Assert.False (closer.doc || closer.doc1 || closer);
+	}
+
+	[Fact]
+	public void ATapTogglesTheLightAndTheCandleFlipsItsFrames () {
+		LightControl lamp = new GameObject ("lamp").AddComponent<LightControl> ();
+		lamp.luz = new GameObject ("luz");
+		lamp.luz.SetActive (false);
+		lamp.recargar = new GameObject ("recargar");
+		lamp.ligh = new GameObject ("ligh").AddComponent<GUITexture> ();
+		lamp.ligh.pixelInset = new Rect (0, 0, 100, 100);
+		Engine.Frame ();
+		Assert.False (lamp.recargar.activeSelf);
+		Engine.Touch (TouchPhase.Began, new Vector2 (50, 50));
+		Engine.Frame ();
+		Assert.True (lamp.luz.activeSelf && lamp.recargar.activeSelf);
+		Engine.Touch (TouchPhase.Began, new Vector2 (50, 50));
+		Engine.Frame ();
+		Assert.False (lamp.luz.activeSelf || lamp.recargar.activeSelf);
+
+		Engine.Reset ();
+		new GameObject ("player") { tag = "Player" }.transform.position = new Vector3 (0, 0, -5);
+		Candle candle = new GameObject ("candle").AddComponent<Candle> ();
+		candle.flame = new GameObject ("flame");
+		candle.flame.AddComponent<Renderer> ();
+		candle.flameLight = candle.flame.AddComponent<Light> ();
+		candle.flameLight.intensity = 0.5f;
+		Engine.Frame (3.75f);
+		Material flame = candle.flame.renderer.material;
+		Assert.Equal (13f / 24, flame.GetTextureOffset ("_MainTex").x, 5);
+		Assert.Equal (0, flame.GetTextureOffset ("_MainTex").y, 5);
+		Assert.Equal (1f / 24, flame.GetTextureScale ("_MainTex").x, 5);
+		Assert.Equal (-1, candle.flame.transform.forward.z, 4);
+		for (int i = 0; i < 100; i++)
+			Engine.Frame ();
+		Assert.InRange (candle.flameLight.intensity, 0.7f, 1);
+	}
 }

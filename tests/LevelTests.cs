@@ -191,4 +191,155 @@ public class LevelTests {
 		Assert.Equal (1, gun.transform.localPosition.x, 3);
 		Assert.Equal (1, gun.transform.localPosition.y, 3);
 	}
+
+	[Fact]
+	public void AKeyOpensItsDoorAfterTiempoEvenThoughItDisablesItself () {
+		GameObject door = new GameObject ("door"), door1 = new GameObject ("door1");
+		door1.SetActive (false);
+		DoorLlave other = new GameObject ("other key").AddComponent<DoorLlave> ();
+		DoorLlave key = new GameObject ("key").AddComponent<DoorLlave> ();
+		key.door = door;
+		key.door1 = door1;
+		key.comando = other;
+		key.tiempo = 1;
+		Engine.Frame ();
+		key.SendMessage ("PickUpItem");
+		Engine.Frame ();
+		Assert.False (key.enabled);
+		Assert.False (other);
+		Engine.Run (0.9f);
+		Assert.False (door1.activeSelf);
+		Engine.Run (0.2f);
+		Assert.True (door1.activeSelf);
+		Assert.False (door);
+	}
+
+	[Fact]
+	public void KnockingRepeatsForSumarSecondsThenTheLastSoundPlaysOnce () {
+		GameObject door = new GameObject ("door");
+		door.AddComponent<Animation> ();
+		puerta9 knock = new GameObject ("puerta9").AddComponent<puerta9> ();
+		knock.puerta = door;
+		knock.golpear = "golpear";
+		knock.golpearSound = new [] { new AudioClip ("knock", 0.2f) };
+		knock.audioStepLength = 0.5f;
+		knock.sumar = 2;
+		knock.pickupSound = new AudioClip ("silence", 1);
+		knock.myTransform = knock.transform;
+		Engine.Frame ();
+		Assert.Equal (WrapMode.Once, door.animation ["golpear"].wrapMode);
+		knock.SendMessage ("Abrir");
+		Assert.True (door.animation.IsPlaying ("golpear"));
+		Engine.Run (4);
+		Assert.Equal (4, Engine.Played.Count (c => c.name == "knock"));
+		Assert.Equal (1, Engine.Played.Count (c => c.name == "silence"));
+		Assert.DoesNotContain (Engine.Objects, o => o.name == "One shot audio");
+	}
+
+	[Fact]
+	public void AClickOnTheDoorButtonWithinReachAndSightTogglesIt () {
+		Thing ("player", new Vector3 (0, 0, 0), "Player");
+		GameObject cam = MainCamera ();
+		cam.transform.position = new Vector3 (0, 1, 0);
+		GameObject button = Thing ("puerta", new Vector3 (0, 1, 3));
+		c door = cam.AddComponent<c> ();
+		door.doorObj = new GameObject ("door");
+		door.doorObj.AddComponent<Animation> ();
+		door.buttonTransform = button.transform;
+		Engine.Frame ();
+		Engine.MouseButtonDown (new Vector3 (640, 360, 0));
+		Engine.Frame ();
+		Assert.True (door.doorObj.animation.IsPlaying ("abrir"));
+		cam.transform.rotation = Quaternion.Euler (0, 40, 0);
+		Engine.MouseButtonDown (new Vector3 (640, 360, 0));
+		Engine.Frame ();
+		Assert.True (door.isOpen);
+		cam.transform.rotation = Quaternion.Euler (0, 0, 0);
+		Engine.MouseButtonDown (new Vector3 (640, 360, 0));
+		Engine.Frame ();
+		Assert.True (door.doorObj.animation.IsPlaying ("cerrar"));
+	}
+
+	[Fact]
+	public void CuboPuertaClosesTheDoorOnceAfterTiempo () {
+		GameObject locker = new GameObject ("locker");
+		locker.AddComponent<Animation> ();
+		casillero door = new GameObject ("casillero").AddComponent<casillero> ();
+		door.ava = locker;
+		door.cerrarAnim = "cerrar";
+		cuboPuerta cubo = new GameObject ("cubo").AddComponent<cuboPuerta> ();
+		cubo.puerta = door.gameObject;
+		cubo.tiempo = 1;
+		Engine.Run (0.9f);
+		Assert.False (locker.animation.IsPlaying ("cerrar"));
+		Engine.Run (0.2f);
+		Assert.True (locker.animation.IsPlaying ("cerrar"));
+		Assert.False (cubo);
+		locker.animation.Play ("abrir");
+		Engine.Run (2);
+		Assert.True (locker.animation.IsPlaying ("abrir"));
+	}
+
+	[Fact]
+	public void ThePatientScreamsForTwoSecondsThenIdles () {
+		GameObject patient = new GameObject ("paciente");
+		patient.AddComponent<Animation> ();
+		scary scare = new GameObject ("scary").AddComponent<scary> ();
+		scare.paciente = patient;
+		scare.animScary = "grito";
+		scare.animIdle = "idle";
+		Engine.Run (1.9f);
+		Assert.True (patient.animation.IsPlaying ("grito"));
+		Assert.Equal (WrapMode.Loop, patient.animation ["idle"].wrapMode);
+		Engine.Run (0.2f);
+		Assert.True (patient.animation.IsPlaying ("idle"));
+	}
+
+	[Fact]
+	public void ThePlayersControlsPushClimbKeepScaleAndParkTheButtons () {
+		GameObject player = Thing ("player", new Vector3 (0, 0, 0), "Player");
+		player.AddComponent<empujar> ().potencia = 10;
+		animacion climb = player.AddComponent<animacion> ();
+		climb.animator = player.AddComponent<Animator> ();
+		GameObject crate = Thing ("crate", new Vector3 (1, 0, 0));
+		Rigidbody body = crate.AddComponent<Rigidbody> ();
+		body.mass = 2;
+		var hit = new ControllerColliderHit { collider = crate.GetComponent<Collider> (), moveDirection = new Vector3 (1, 1, 0) };
+		player.SendMessage ("OnControllerColliderHit", hit);
+		Assert.Equal (0, body.velocity.x);
+		Engine.PressKey ("e");
+		player.SendMessage ("OnControllerColliderHit", hit);
+		Assert.Equal (new Vector3 (5, 0, 0), body.velocity);
+
+		Engine.PressKey ("p");
+		Engine.Frame ();
+		Assert.True (climb.trepa);
+		climb.SendMessage ("escalar");
+		Assert.True (climb.animator.GetBool ("trepar"));
+		Engine.Frame ();
+		Assert.False (climb.trepa);
+
+		controldetamaño size = new GameObject ("size").AddComponent<controldetamaño> ();
+		size.esqueleto = new GameObject ("esqueleto");
+		size.esqueleto.transform.localScale = new Vector3 (2, 3, 4);
+		joy stick = new GameObject ("joy").AddComponent<joy> ();
+		stick.aud = new GameObject ("aud");
+		stick.aud.SetActive (false);
+		stick.tiempo = 1;
+		botones park = Thing ("park", new Vector3 (0, 0, 5)).AddComponent<botones> ();
+		park.GetComponent<Collider> ().isTrigger = true;
+		park.botonParar = new GameObject ("parar");
+		park.botonCorrer = new GameObject ("correr");
+		park.botonSaltar = new GameObject ("saltar");
+		park.botonSaltar.transform.position = new Vector3 (3, 3, 3);
+		player.transform.position = new Vector3 (0, 0, 5);
+		Engine.Run (0.9f);
+		Assert.Equal (Vector3.one, size.esqueleto.transform.localScale);
+		Assert.Equal (Vector3.zero, park.botonSaltar.transform.position);
+		Assert.False (stick.aud.activeSelf);
+		player.transform.position = new Vector3 (0, 0, 0);
+		Engine.Run (0.2f);
+		Assert.True (stick.aud.activeSelf);
+		Assert.Equal (new Vector3 (0.9402894f, 0.5946999f, -0.6012897f), park.botonSaltar.transform.position);
+	}
 }

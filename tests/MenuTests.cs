@@ -28,4 +28,27 @@ public class MenuTests {
 		Assert.Equal ("loading 0", Application.loadedLevelName);
 		Assert.Equal (new [] { "idioma" }, Engine.Objects.Select (o => o.name));
 	}
+
+	[Fact]
+	public void TheMenuQuitsAndItsPanelsSetTheVolumeAndTheQuality () {
+		mainmenu menu = MenuScene.Build ();
+		Engine.Frame ();
+		Assert.True (Engine.Click ("QUIT"));
+		Assert.Contains ("Application.Quit", Engine.Lines);
+		Engine.Click ("NEW GAME");
+		menu.Audiob = true;
+		Engine.Frame ();
+		Engine.Control slider = Engine.Drawn.Single (c => c.kind == "Slider");
+		Engine.Click (new Vector2 (slider.rect.x + slider.rect.width / 4, slider.rect.center.y));
+		Assert.Equal (0.25f, AudioListener.volume, 3);
+		Assert.True (Engine.Click ("START"));
+		Engine.Frame ();
+		Assert.Equal (new [] { "SPANISH", "ENGLISH", "START" }, Engine.Texts);
+		menu.Videob = true;
+		Engine.Frame ();
+		Engine.Frame ();
+		Assert.Equal (new [] { "Quality" }.Concat (QualitySettings.names).Append ("START"), Engine.Texts);
+		Assert.True (Engine.Click ("Fantastic"));
+		Assert.Equal (5, QualitySettings.GetQualityLevel ());
+	}
 }
