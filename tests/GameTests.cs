@@ -8,13 +8,6 @@ public class GameTests {
 		Engine.Reset ();
 	}
 
-	static GameObject Box (string name, Vector3 position, string tag = "Untagged", bool trigger = false) {
-		GameObject go = new GameObject (name) { tag = tag };
-		go.transform.position = position;
-		go.AddComponent<Collider> ().isTrigger = trigger;
-		return go;
-	}
-
 	static int Count (string line) { return Engine.Lines.Count (l => l == line); }
 
 	[Fact]
@@ -48,12 +41,11 @@ public class GameTests {
 
 	[Fact]
 	public void DoorMsmShowsItsHintForTiempoSeconds () {
-		GameObject cam = new GameObject ("camera") { tag = "MainCamera" };
-		cam.AddComponent<Camera> ();
+		LevelTests.MainCamera ();
 		usablePC use = new GameObject ("player").AddComponent<usablePC> ();
 		use.buton = new GameObject ("button").AddComponent<GUITexture> ();
 		use.rayMask = -1;
-		DoorMsm door = Box ("door", new Vector3 (0, 0, 2), "Usable").AddComponent<DoorMsm> ();
+		DoorMsm door = LevelTests.Thing ("door", new Vector3 (0, 0, 2), "Usable").AddComponent<DoorMsm> ();
 		door.tiempo = 2;
 		door.English ();
 		Engine.Frame ();
@@ -68,7 +60,7 @@ public class GameTests {
 
 	[Fact]
 	public void MensajeSwapsTheValvesOnceAndShowsWhileThePlayerIsInside () {
-		mensaje gasHint = Box ("mensaje", new Vector3 (5, 0, 0), trigger: true).AddComponent<mensaje> ();
+		mensaje gasHint = LevelTests.Thing ("mensaje", new Vector3 (5, 0, 0), trigger: true).AddComponent<mensaje> ();
 		gasHint.valve = new GameObject ("valve");
 		gasHint.valve1 = new GameObject ("valve1");
 		gasHint.valvula = new GameObject ("valvula");
@@ -78,7 +70,7 @@ public class GameTests {
 		gasHint.enemigo.SetActive (false);
 		gasHint.gas.SetActive (false);
 		gasHint.English ();
-		GameObject player = Box ("player", new Vector3 (0, 0, 0), "Player");
+		GameObject player = LevelTests.Thing ("player", new Vector3 (0, 0, 0), "Player");
 		Engine.Frame ();
 		Assert.False (gasHint.valve.activeSelf);
 		player.transform.position = new Vector3 (5, 0, 0);
@@ -113,10 +105,10 @@ public class GameTests {
 		Assert.True (locker.animation.IsPlaying ("cerrar"));
 		Assert.Equal ("SendMessage Busca has no receiver!", Engine.Lines.Last ());
 
-		GameObject player = Box ("player", new Vector3 (0, 0, 0), "Player");
+		GameObject player = LevelTests.Thing ("player", new Vector3 (0, 0, 0), "Player");
 		AudioClip[] breaths = { new AudioClip ("breath", 0.5f), new AudioClip ("gasp", 0.5f) };
 		player.AddComponent<respirar> ().walkSound = breaths;
-		casillerosresp inside = Box ("inside", new Vector3 (0, 0, 0), trigger: true).AddComponent<casillerosresp> ();
+		casillerosresp inside = LevelTests.Thing ("inside", new Vector3 (0, 0, 0), trigger: true).AddComponent<casillerosresp> ();
 		inside.jugador = player;
 		inside.tiempo = 1;
 		Engine.Run (0.5f);

@@ -8,14 +8,14 @@ public class LevelTests {
 		Engine.Reset ();
 	}
 
-	static GameObject Thing (string name, Vector3 position, string tag = "Untagged") {
+	internal static GameObject Thing (string name, Vector3 position, string tag = "Untagged", bool trigger = false) {
 		GameObject go = new GameObject (name) { tag = tag };
 		go.transform.position = position;
-		go.AddComponent<Collider> ();
+		go.AddComponent<Collider> ().isTrigger = trigger;
 		return go;
 	}
 
-	static GameObject MainCamera () {
+	internal static GameObject MainCamera () {
 		GameObject cam = new GameObject ("camera") { tag = "MainCamera" };
 		cam.AddComponent<Camera> ();
 		return cam;
@@ -96,8 +96,7 @@ public class LevelTests {
 
 	[Fact]
 	public void ThePlayerWalkingIntoScreamerSpawnsTheGuardOnce () {
-		GameObject trigger = Thing ("screamer", new Vector3 (10, 0, 0));
-		trigger.GetComponent<Collider> ().isTrigger = true;
+		GameObject trigger = Thing ("screamer", new Vector3 (10, 0, 0), trigger: true);
 		screamer scare = trigger.AddComponent<screamer> ();
 		scare.guardia = new GameObject ("guardia");
 		scare.guardia.SetActive (false);
@@ -152,8 +151,7 @@ public class LevelTests {
 		Assert.Equal ("nivel 2", Application.loadedLevelName);
 		Assert.False (loading);
 
-		GameObject trigger = Thing ("gas door", new Vector3 (5, 0, 0));
-		trigger.GetComponent<Collider> ().isTrigger = true;
+		GameObject trigger = Thing ("gas door", new Vector3 (5, 0, 0), trigger: true);
 		puertadeGas1 gasDoor = trigger.AddComponent<puertadeGas1> ();
 		gasDoor.puerta = new GameObject ("puerta");
 		gasDoor.puerta1 = new GameObject ("puerta1");
@@ -326,8 +324,7 @@ public class LevelTests {
 		stick.aud = new GameObject ("aud");
 		stick.aud.SetActive (false);
 		stick.tiempo = 1;
-		botones park = Thing ("park", new Vector3 (0, 0, 5)).AddComponent<botones> ();
-		park.GetComponent<Collider> ().isTrigger = true;
+		botones park = Thing ("park", new Vector3 (0, 0, 5), trigger: true).AddComponent<botones> ();
 		park.botonParar = new GameObject ("parar");
 		park.botonCorrer = new GameObject ("correr");
 		park.botonSaltar = new GameObject ("saltar");

@@ -102,9 +102,7 @@ public class SaveTests {
 
 	[Fact]
 	public void PuertadeGas3AsksWhenThePlayerWalksIn () {
-		GameObject trigger = new GameObject ("gas door");
-		trigger.AddComponent<Collider> ().isTrigger = true;
-		trigger.transform.position = new Vector3 (5, 0, 0);
+		GameObject trigger = LevelTests.Thing ("gas door", new Vector3 (5, 0, 0), trigger: true);
 		puertadeGas3 gas = Prompt<puertadeGas3> (trigger, out GameObject left, out Blur blur);
 		gas.left = left;
 		gas.scritp = blur;
@@ -112,8 +110,7 @@ public class SaveTests {
 		gas.puerta1 = new GameObject ("puerta1");
 		gas.puerta.AddComponent<Animation> ();
 		gas.puerta1.AddComponent<Animation> ();
-		GameObject player = new GameObject ("player") { tag = "Player" };
-		player.AddComponent<Collider> ();
+		GameObject player = LevelTests.Thing ("player", new Vector3 (0, 0, 0), "Player");
 		Engine.Frame ();
 		Assert.Empty (Engine.Texts);
 		player.transform.position = new Vector3 (5, 0, 0);
