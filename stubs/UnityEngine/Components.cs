@@ -6,7 +6,7 @@ using System.Collections.Generic;
 
 namespace UnityEngine {
 
-	public enum WrapMode { Default = 0, Once = 1, Loop = 2, PingPong = 4, ClampForever = 8 }
+	public enum WrapMode { Default = 0, Once = 1, Loop = 2 }
 
 	public class AnimationState {
 		public string name;
@@ -120,7 +120,6 @@ namespace UnityEngine {
 
 	/// <summary>A flat picture on screen; pixelInset is its rect in screen pixels, from the bottom left.</summary>
 	public class GUITexture : Behaviour {
-		public Texture texture;
 		public Rect pixelInset;
 		public bool HitTest (Vector3 screenPosition) { return pixelInset.Contains (screenPosition); }
 	}
@@ -185,6 +184,5 @@ namespace UnityEngine {
 		public static string GetString (string key, string defaultValue) { return strings.ContainsKey (key) ? strings [key] : defaultValue; }
 		public static string GetString (string key) { return GetString (key, ""); }
 		public static bool HasKey (string key) { return strings.ContainsKey (key); }
-		public static void DeleteAll () { strings.Clear (); }
 	}
 }

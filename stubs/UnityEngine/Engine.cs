@@ -74,7 +74,7 @@ namespace UnityEngine {
 		}
 		public static void SetAxis (string axis, float value) { Input.axes [axis] = value; }
 		public static void Touch (TouchPhase phase, Vector2 position) {
-			Input.touchList.Add (new Touch { phase = phase, position = position, fingerId = Input.touchList.Count });
+			Input.touchList.Add (new Touch { phase = phase, position = position });
 		}
 
 		/// <summary>Clicks a point of the screen (GUI coordinates, from the top left) in the next frame.</summary>

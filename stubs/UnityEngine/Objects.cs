@@ -59,7 +59,6 @@ namespace UnityEngine {
 			copy.transform.rotation = rotation;
 			return copy;
 		}
-		public override string ToString () { return name; }
 	}
 
 	public sealed class GameObject : Object {
@@ -69,8 +68,6 @@ namespace UnityEngine {
 		public string tag = "Untagged";
 		public int layer;
 
-		public GameObject () : this ("New Game Object") {
-		}
 		public GameObject (string name) {
 			this.name = name;
 			AddComponent<Transform> ();
