@@ -52,7 +52,7 @@ namespace UnityEngine {
 				for (Type t = c.GetType (); t != typeof (Component); t = t.BaseType)
 					foreach (var f in t.GetFields (System.Reflection.BindingFlags.Instance | System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.DeclaredOnly)) {
 						object v = f.GetValue (c);
-						if (v != null && f.Name != "<gameObject>k__BackingField" && map.ContainsKey (v))
+						if (v != null && map.ContainsKey (v))
 							f.SetValue (c, map [v]);
 					}
 			copy.transform.position = position;
