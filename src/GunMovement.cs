@@ -30,6 +30,10 @@ public class GunMovement : MonoBehaviour
 		// The pose at start is the rest pose; all sway is an offset from it.
 		defPosition = transform.localPosition;
 		defRotation = transform.localRotation;
+		amount = hipAmount;
+		maxAmount = hipMaxAmount;
+		Angle = hipAngle;
+		maxAngle = hipMaxAngle;
 	}
 	
 	public virtual void Update()

@@ -43,14 +43,14 @@ void Start ()
 	void JumpSoundPlay () {      
 		int randomIndex = 0;
 		if (jumpSounds.Length > 0)
-			randomIndex = Random.Range(1, jumpSounds.Length); 
+			randomIndex = Random.Range(0, jumpSounds.Length); 
 		soundSystem.BroadcastMessage("PlaySound", jumpSounds[randomIndex]); 
 	}  
 	
 	void JumpSoundPlay1 () {      
 		int randomIndex = 0;
 		if (jumpSounds1.Length > 0)
-			randomIndex = Random.Range(1, jumpSounds1.Length); 
+			randomIndex = Random.Range(0, jumpSounds1.Length); 
 		soundSystem1.BroadcastMessage("PlaySound", jumpSounds1[randomIndex]); 
 	}
 
@@ -65,7 +65,7 @@ void Start ()
 	void Cerrar ()
 	{
 		abierto = true;
-		JumpSoundPlay();
+		JumpSoundPlay1();
 		puerta.animation.CrossFade(cerrarAnim);
 	}
 	

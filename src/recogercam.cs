@@ -22,11 +22,11 @@ public class recogercam : MonoBehaviour
 	public virtual void PickUpItem() 
 	{
 		if ((bool)(UnityEngine.Object)pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.75f);
-		// Removes the pickup-stage objects first, then enables night, recar and door1. Destroy
-		// takes effect at the end of the frame, so recar is still valid when it is activated.
+		// Removes the pickup-stage objects cam, recar1 and door first, then enables night, recar
+		// and door1 in their place.
 		UnityEngine.Object.Destroy(cam);
 		UnityEngine.Object.Destroy(light);
-		UnityEngine.Object.Destroy(recar);
+		UnityEngine.Object.Destroy(recar1);
 		UnityEngine.Object.Destroy(door);
 		night.active = true;
 		recar.active = true;

@@ -14,8 +14,8 @@ public class sonido : MonoBehaviour {
 	public  void JumpSoundPlay(){
 		int nowSound;
 		if(jumpSounds.Length>0){
-			// Random.Range with ints excludes the upper bound, so with 3 clips this picks 1 or 2.
-			nowSound=Random.Range(1,jumpSounds.Length);
+			// Random.Range with ints excludes the upper bound, so with 3 clips this picks 0, 1 or 2.
+			nowSound=Random.Range(0,jumpSounds.Length);
 		}
 		else
 		nowSound=0;

@@ -14,19 +14,12 @@ public class GameTests {
 	public void TheLanguageCarriesIntoTheNextLevel () {
 		mainmenu menu = MenuScene.Build ();
 		Engine.Frame ();
-		ControlIdioma control = null;
-		DoorMsm hint = null;
-		Engine.LevelLoaded = level => {
-			control = new GameObject ("Idioma") { tag = "Idioma" }.AddComponent<ControlIdioma> ();
-			control.esp = new GameObject ("esp");
-			control.eng = new GameObject ("eng");
-			hint = new GameObject ("msm") { tag = "msm" }.AddComponent<DoorMsm> ();
-			hint.tiempo = 10;
-			new GameObject ("msm1") { tag = "msm1" }.AddComponent<DoorMsm1> ();
-		};
 		menu.idioma.SendMessage ("Esp");
 		Application.LoadLevel ("nivel1");
 		Engine.Frame ();
+		ControlIdioma control = GameObject.FindWithTag ("Idioma").GetComponent<ControlIdioma> ();
+		DoorMsm hint = GameObject.FindWithTag ("msm").GetComponent<DoorMsm> ();
+		hint.tiempo = 10;
 		Engine.Run (0.1f);
 		Assert.True (control.esp.activeSelf);
 		Assert.False (control.eng.activeSelf);
@@ -157,6 +150,21 @@ public class GameTests {
 		counter.puerta.SetActive (false);
 		Engine.Frame ();
 		Assert.False (counter.puerta.activeSelf);
+	}
+
+	[Fact]
+	public void PickingUpTheCameraSwapsCamRecar1AndDoorForNightRecarAndDoor1 () {
+		recogercam pickup = new GameObject ("recogercam").AddComponent<recogercam> ();
+		GameObject[] shown = { pickup.cam = new GameObject ("cam"), pickup.recar1 = new GameObject ("recar1"), pickup.door = new GameObject ("door") };
+		GameObject[] hidden = { pickup.night = new GameObject ("night"), pickup.recar = new GameObject ("recar"), pickup.door1 = new GameObject ("door1") };
+		foreach (GameObject go in hidden)
+			go.SetActive (false);
+		Engine.Frame ();
+		pickup.SendMessage ("PickUpItem");
+		Engine.Frame ();
+		Assert.All (hidden, go => Assert.True (go && go.activeSelf));
+		Assert.All (shown, go => Assert.False (go));
+		Assert.False (pickup);
 	}
 
 	[Fact]

@@ -57,8 +57,8 @@ public class LevelTests {
 		puerta.puerta = door;
 		puerta.abrirAnim = "abrir";
 		puerta.cerrarAnim = "cerrar";
-		puerta.jumpSounds = new [] { slam, creak };
-		puerta.jumpSounds1 = new [] { creak, slam };
+		puerta.jumpSounds = new [] { creak };
+		puerta.jumpSounds1 = new [] { slam };
 		puerta.soundSystem = puerta.soundSystem1 = speaker;
 		puerta.paciente = new GameObject ("paciente");
 		Engine.Frame ();
@@ -71,6 +71,9 @@ public class LevelTests {
 		Assert.True (door.animation.IsPlaying ("cerrar"));
 		Assert.Equal (slam, Engine.Played.Last ());
 		Assert.Equal ("SendMessage Door1 has no receiver!", Engine.Lines.Last ());
+		puerta.SendMessage ("Abrir");
+		puerta.SendMessage ("Cerrar");
+		Assert.Equal (slam, Engine.Played.Last ());
 	}
 
 	[Fact]
@@ -185,9 +188,14 @@ public class LevelTests {
 		Assert.Equal (1 - 0.07f, gun.transform.localPosition.x, 3);
 		Assert.Equal (1 + 0.07f, gun.transform.localPosition.y, 3);
 		Assert.Equal (1, gun.transform.localPosition.z, 5);
+		Vector3 tilt = gun.transform.localRotation.eulerAngles;
+		Assert.Equal (5, tilt.x, 2);
+		Assert.Equal (5, tilt.y, 2);
+		Assert.Equal (360 - 5, tilt.z, 2);
 		Engine.Run (3);
 		Assert.Equal (1, gun.transform.localPosition.x, 3);
 		Assert.Equal (1, gun.transform.localPosition.y, 3);
+		Assert.Equal (1, gun.transform.localRotation.w, 4);
 	}
 
 	[Fact]

@@ -26,7 +26,10 @@ public class MenuTests {
 		Assert.True (menu.anim.animation.IsPlaying ("menu"));
 		Assert.True (Engine.Click ("START"));
 		Assert.Equal ("loading 0", Application.loadedLevelName);
-		Assert.Equal (new [] { "idioma" }, Engine.Objects.Select (o => o.name));
+		Assert.Equal (new [] { "idioma", "Idioma", "esp", "eng", "msm", "msm1" }, Engine.Objects.Select (o => o.name));
+		Engine.Run (0.1f);
+		Assert.True (GameObject.FindWithTag ("Idioma").GetComponent<ControlIdioma> ().eng.activeSelf);
+		Assert.Equal ("Loaded level loading 0", Engine.Lines.Last ());
 	}
 
 	[Fact]
