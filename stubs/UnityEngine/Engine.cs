@@ -116,7 +116,7 @@ namespace UnityEngine {
 				if (go.isActive && !go.destroyed)
 					foreach (Behaviour b in go.components.OfType<Behaviour> ().ToList ()) {
 						if (b.enabled && b is Animator)
-							Send (go, "OnAnimatorMove", null, false, false);
+							Send (go, "OnAnimatorMove", null, false);
 						if (b.enabled && b is NavMeshAgent agent)
 							agent.Move ();
 					}
@@ -213,7 +213,7 @@ namespace UnityEngine {
 		}
 
 		/// <summary>Sends a message to every script of an active object, disabled ones too.</summary>
-		internal static void Send (GameObject go, string name, object value, bool hasValue, bool requireReceiver) {
+		internal static void Send (GameObject go, string name, object value, bool requireReceiver) {
 			if (!Object.Alive (go) || !go.isActive)
 				return;
 			bool received = false;

@@ -97,10 +97,10 @@ namespace UnityEngine {
 			return Engine.scene.FirstOrDefault (g => g.isActive && !g.destroyed && g.tag == tag);
 		}
 
-		public void SendMessage (string methodName) { Engine.Send (this, methodName, null, false, true); }
-		public void SendMessage (string methodName, object value) { Engine.Send (this, methodName, value, true, true); }
+		public void SendMessage (string methodName) { Engine.Send (this, methodName, null, true); }
+		public void SendMessage (string methodName, object value) { Engine.Send (this, methodName, value, true); }
 		// The scenes here have no children, so a broadcast reaches the object alone.
-		public void BroadcastMessage (string methodName, object parameter) { Engine.Send (this, methodName, parameter, true, true); }
+		public void BroadcastMessage (string methodName, object parameter) { Engine.Send (this, methodName, parameter, true); }
 	}
 
 	public class Component : Object {

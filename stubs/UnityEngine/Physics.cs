@@ -90,8 +90,8 @@ namespace UnityEngine {
 
 		static void Tell (Tuple<Collider, Collider> pair, string message) {
 			if (pair.Item1 && pair.Item2) {
-				Engine.Send (pair.Item1.gameObject, message, pair.Item2, true, false);
-				Engine.Send (pair.Item2.gameObject, message, pair.Item1, true, false);
+				Engine.Send (pair.Item1.gameObject, message, pair.Item2, false);
+				Engine.Send (pair.Item2.gameObject, message, pair.Item1, false);
 			}
 		}
 	}
