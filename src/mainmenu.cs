@@ -71,11 +71,8 @@ public class mainmenu : MonoBehaviour {
 			if (GUI.Button (new Rect ((Screen.width-300)/2,(Screen.height-50)/2,300,50),carga,Buttonz)){
 				if (pickupSound)
 					AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.5f);
-				// This loads every entry saved under the current player name, one after another.
-				foreach (LevelSerializer.SaveEntry entry in LevelSerializer.SavedGames[LevelSerializer.PlayerName]) {
-           			
-                		entry.Load();
-            		}
+				// This opens the panel that lists the saved games to choose from.
+				cargar= true;
 			}
 			if (GUI.Button (new Rect ((Screen.width-300)/2,(Screen.height+100)/2,300,50),exit,Buttonz)){
 				Application.Quit();

@@ -42,15 +42,19 @@ void Start ()
 	void JumpSoundPlay () {      
 		int randomIndex = 0;
 		if (jumpSounds.Length > 0)
+		{
 			randomIndex = Random.Range(0, jumpSounds.Length); 
-		soundSystem.BroadcastMessage("PlaySound", jumpSounds[randomIndex]); 
+			soundSystem.BroadcastMessage("PlaySound", jumpSounds[randomIndex]); 
+		}
 	}  
 	
 	void JumpSoundPlay1 () {      
 		int randomIndex = 0;
 		if (jumpSounds1.Length > 0)
+		{
 			randomIndex = Random.Range(0, jumpSounds1.Length); 
-		soundSystem1.BroadcastMessage("PlaySound", jumpSounds1[randomIndex]); 
+			soundSystem1.BroadcastMessage("PlaySound", jumpSounds1[randomIndex]); 
+		}
 	}
 
 		

@@ -75,7 +75,7 @@ public class puerta9 : MonoBehaviour {
 		asource.Play(); 
 		asource.minDistance = 50;
 		// The temporary object is removed once the clip ends.
-		Destroy (go, clip.length);
+		Destroy (go, clip.length / asource.pitch);
 		return asource;
 	}
 	

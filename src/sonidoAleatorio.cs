@@ -35,8 +35,8 @@ public class sonidoAleatorio : MonoBehaviour
 		source.volume = volume;
 		source.pitch = Random.Range (0.95f, 1.05f);
 		source.Play ();
-		// The temporary object lives exactly as long as the clip.
-		Destroy (go, clip.length);
+		// The temporary object lives exactly as long as the clip plays at that pitch.
+		Destroy (go, clip.length / source.pitch);
 		return source;
 	}
 }

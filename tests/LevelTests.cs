@@ -74,6 +74,11 @@ public class LevelTests {
 		puerta.SendMessage ("Abrir");
 		puerta.SendMessage ("Cerrar");
 		Assert.Equal (slam, Engine.Played.Last ());
+		puerta.jumpSounds1 = new AudioClip [0];
+		puerta.SendMessage ("PickUpItem");
+		puerta.SendMessage ("PickUpItem");
+		Assert.Equal ("SendMessage Door1 has no receiver!", Engine.Lines.Last ());
+		Assert.Equal (creak, Engine.Played.Last ());
 	}
 
 	[Fact]

@@ -44,6 +44,10 @@ public class SaveTests {
 		MenuScene.Build ();
 		Engine.Frame ();
 		Assert.True (Engine.Click ("LOAD"));
+		Engine.Frame ();
+		Assert.Equal ("menu", Application.loadedLevelName);
+		Assert.Equal (new [] { saved.Caption, "START" }, Engine.Texts);
+		Assert.True (Engine.Click (saved.Caption));
 		Assert.Equal ("nivel 3", Application.loadedLevelName);
 
 		Load ("menu");
@@ -55,6 +59,7 @@ public class SaveTests {
 		Engine.Frame ();
 		Engine.Click ("LOAD");
 		Engine.Frame ();
+		Assert.Equal (new [] { "START" }, Engine.Texts);
 		Assert.Equal ("menu", Application.loadedLevelName);
 	}
 
