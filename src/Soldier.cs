@@ -19,7 +19,7 @@ public class Soldier : MonoBehaviour
 		if (col.tag == "Player")
 		{
 			soldier.active = true;
-			if ((bool)(UnityEngine.Object)pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 1f);
+			if (pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 1f);
 			UnityEngine.Object.Destroy(gameObject);
 		}
 	}

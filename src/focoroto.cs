@@ -12,7 +12,7 @@ public class focoroto : MonoBehaviour {
 	/// </summary>
 	public void  Update (){
 		float randStart = Random.value;
-		if ( randStart > this.flickerSpeed ) (luz.light as Light).enabled = false;
-		else  (luz.light as Light).enabled = true;
+		if ( randStart > this.flickerSpeed ) luz.light.enabled = false;
+		else  luz.light.enabled = true;
 	}
 }

@@ -21,7 +21,7 @@ public class recogercam : MonoBehaviour
 	/// </summary>
 	public virtual void PickUpItem() 
 	{
-		if ((bool)(UnityEngine.Object)pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.75f);
+		if (pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.75f);
 		// Removes the pickup-stage objects cam, recar1 and door first, then enables night, recar
 		// and door1 in their place.
 		UnityEngine.Object.Destroy(cam);

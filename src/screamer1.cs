@@ -33,9 +33,9 @@ public class screamer1 : MonoBehaviour
 		// Clearing sonido afterwards keeps the delayed clips from replaying every frame.
 		if (sonido && !(Time.time <= tiempo))
 		{
-			if ((bool)(UnityEngine.Object)pickupSound1) AudioSource.PlayClipAtPoint(pickupSound1, myTransform1.position, 0.7f);
-			if ((bool)(UnityEngine.Object)pickupSound2) AudioSource.PlayClipAtPoint(pickupSound2, myTransform2.position, 0.3f);
-			if ((bool)(UnityEngine.Object)pickupSound3) AudioSource.PlayClipAtPoint(pickupSound3, myTransform2.position, 0.8f);
+			if (pickupSound1) AudioSource.PlayClipAtPoint(pickupSound1, myTransform1.position, 0.7f);
+			if (pickupSound2) AudioSource.PlayClipAtPoint(pickupSound2, myTransform2.position, 0.3f);
+			if (pickupSound3) AudioSource.PlayClipAtPoint(pickupSound3, myTransform2.position, 0.8f);
 			sonido = false;
 		}
 	}
@@ -53,7 +53,7 @@ public class screamer1 : MonoBehaviour
 			tiempo = Time.time + sumar;
 			paciente.active = true;
 			sonido = true;
-			if ((bool)(UnityEngine.Object)pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 1f);
+			if (pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 1f);
 			entro = false;
 		}
 	}

@@ -23,8 +23,8 @@ public class screamer3 : MonoBehaviour
 		{
 			if (entro)
 			{
-				if ((bool)(UnityEngine.Object)pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 1f);
-				if ((bool)(UnityEngine.Object)pickupSound1) AudioSource.PlayClipAtPoint(pickupSound1, myTransform.position, 1f);
+				if (pickupSound) AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 1f);
+				if (pickupSound1) AudioSource.PlayClipAtPoint(pickupSound1, myTransform.position, 1f);
 				entro = false;
 			}
 			UnityEngine.Object.Destroy(gameObject);
