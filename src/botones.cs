@@ -19,41 +19,32 @@ public class botones : MonoBehaviour
 		{
 			// transform.position returns a Vector3 copy. Each axis is changed on that copy and
 			// written back, so X, Y and Z each take a separate read and assignment.
-			var pararX = 0;
 			var pararPosX = botonParar.transform.position;
-			pararPosX.x = pararX;
+			pararPosX.x = 0;
 			botonParar.transform.position = pararPosX;
-			var pararY = 0;
 			var pararPosY = botonParar.transform.position;
-			pararPosY.y = pararY;
+			pararPosY.y = 0;
 			botonParar.transform.position = pararPosY;
-			var pararZ = 0;
 			var pararPosZ = botonParar.transform.position;
-			pararPosZ.z = pararZ;
+			pararPosZ.z = 0;
 			botonParar.transform.position = pararPosZ;
-			var correrX = 0;
 			var correrPosX = botonCorrer.transform.position;
-			correrPosX.x = correrX;
+			correrPosX.x = 0;
 			botonCorrer.transform.position = correrPosX;
-			var correrY = 0;
 			var correrPosY = botonCorrer.transform.position;
-			correrPosY.y = correrY;
+			correrPosY.y = 0;
 			botonCorrer.transform.position = correrPosY;
-			var correrZ = 0;
 			var correrPosZ = botonCorrer.transform.position;
-			correrPosZ.z = correrZ;
+			correrPosZ.z = 0;
 			botonCorrer.transform.position = correrPosZ;
-			var saltarX = 0;
 			var saltarPosX = botonSaltar.transform.position;
-			saltarPosX.x = saltarX;
+			saltarPosX.x = 0;
 			botonSaltar.transform.position = saltarPosX;
-			var saltarY = 0;
 			var saltarPosY = botonSaltar.transform.position;
-			saltarPosY.y = saltarY;
+			saltarPosY.y = 0;
 			botonSaltar.transform.position = saltarPosY;
-			var saltarZ = 0;
 			var saltarPosZ = botonSaltar.transform.position;
-			saltarPosZ.z = saltarZ;
+			saltarPosZ.z = 0;
 			botonSaltar.transform.position = saltarPosZ;
 		}
 	}
@@ -67,41 +58,32 @@ public class botones : MonoBehaviour
 	{
 		if (col.tag == "Player")
 		{
-			var pararX = 0.9452896f;
 			var pararPosX = botonParar.transform.position;
-			pararPosX.x = pararX;
+			pararPosX.x = 0.9452896f;
 			botonParar.transform.position = pararPosX;
-			var pararY = 0.4146996f;
 			var pararPosY = botonParar.transform.position;
-			pararPosY.y = pararY;
+			pararPosY.y = 0.4146996f;
 			botonParar.transform.position = pararPosY;
-			var pararZ = -0.6012917f;
 			var pararPosZ = botonParar.transform.position;
-			pararPosZ.z = pararZ;
+			pararPosZ.z = -0.6012917f;
 			botonParar.transform.position = pararPosZ;
-			var correrX = 0.9402894f;
 			var correrPosX = botonCorrer.transform.position;
-			correrPosX.x = correrX;
+			correrPosX.x = 0.9402894f;
 			botonCorrer.transform.position = correrPosX;
-			var correrY = 0.7846994f;
 			var correrPosY = botonCorrer.transform.position;
-			correrPosY.y = correrY;
+			correrPosY.y = 0.7846994f;
 			botonCorrer.transform.position = correrPosY;
-			var correrZ = -0.6012897f;
 			var correrPosZ = botonCorrer.transform.position;
-			correrPosZ.z = correrZ;
+			correrPosZ.z = -0.6012897f;
 			botonCorrer.transform.position = correrPosZ;
-			var saltarX = 0.9402894f;
 			var saltarPosX = botonSaltar.transform.position;
-			saltarPosX.x = saltarX;
+			saltarPosX.x = 0.9402894f;
 			botonSaltar.transform.position = saltarPosX;
-			var saltarY = 0.5946999f;
 			var saltarPosY = botonSaltar.transform.position;
-			saltarPosY.y = saltarY;
+			saltarPosY.y = 0.5946999f;
 			botonSaltar.transform.position = saltarPosY;
-			var saltarZ = -0.6012897f;
 			var saltarPosZ = botonSaltar.transform.position;
-			saltarPosZ.z = saltarZ;
+			saltarPosZ.z = -0.6012897f;
 			botonSaltar.transform.position = saltarPosZ;
 		}
 	}

@@ -16,8 +16,7 @@ public class close : MonoBehaviour
 	/// </summary>
 	public virtual void Update() 
 	{
-		var touches = Input.touches;
-		foreach (Touch touch in touches)
+		foreach (Touch touch in Input.touches)
 		{
 			if (touch.phase == TouchPhase.Began && paper.HitTest(touch.position))
 			{

@@ -8,17 +8,14 @@ public class controldetamaño : MonoBehaviour {
 	/// scaling of esqueleto.
 	/// </summary>
 	public void  Update (){
-		int sizeX = 1;
 		Vector3 scaleX = this.esqueleto.transform.localScale;
-		scaleX.x = sizeX;
+		scaleX.x = 1;
 		this.esqueleto.transform.localScale = scaleX;
-		int sizeY = 1;
 		Vector3 scaleY = this.esqueleto.transform.localScale;
-		scaleY.y = sizeY;
+		scaleY.y = 1;
 		this.esqueleto.transform.localScale = scaleY;
-		int sizeZ = 1;
 		Vector3 scaleZ = this.esqueleto.transform.localScale;
-		scaleZ.z = sizeZ;
+		scaleZ.z = 1;
 		this.esqueleto.transform.localScale = scaleZ;
 	}
 }

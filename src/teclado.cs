@@ -37,9 +37,8 @@ public class teclado : MonoBehaviour {
 		 /// off and activates the enemy and auq.
 		 /// </summary>
 		 public IEnumerator  PickUpItem (){
-			 var y = lejos.position.y;
 		Vector3 v = myTransform.position;
-v.y = y;
+v.y = lejos.position.y;
 myTransform.position = v;
 		if (pickupSound)
             	AudioSource.PlayClipAtPoint(pickupSound, sonido.position, 0.75f);
