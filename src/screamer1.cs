@@ -31,7 +31,7 @@ public class screamer1 : MonoBehaviour
 		comprobar = Time.time;
 		// Fires once, on the first frame where Time.time has passed tiempo after an entry.
 		// Clearing sonido afterwards keeps the delayed clips from replaying every frame.
-		if (sonido && !(Time.time <= tiempo))
+		if (sonido && Time.time > tiempo)
 		{
 			if (pickupSound1) AudioSource.PlayClipAtPoint(pickupSound1, myTransform1.position, 0.7f);
 			if (pickupSound2) AudioSource.PlayClipAtPoint(pickupSound2, myTransform2.position, 0.3f);

@@ -12,7 +12,7 @@ public class siguiente : MonoBehaviour {
 	public  void Update(){
 		// LoadLevel runs every frame once the deadline has passed, until the new level has
 		// replaced this one.
-		if(Time.time > tiempo + 0)
+		if(Time.time > tiempo)
 		Application.LoadLevel("nivel 2");
 	}
 }

@@ -11,7 +11,7 @@ public class siguiente5 : MonoBehaviour {
 	
 	public  void Update(){
 		// Once the deadline passes, "nivel 9" is loaded.
-		if(Time.time > tiempo + 0)
+		if(Time.time > tiempo)
 		Application.LoadLevel("nivel 9");
 	}
 }

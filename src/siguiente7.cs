@@ -11,7 +11,7 @@ public class siguiente7 : MonoBehaviour {
 	
 	public  void Update(){
 		// Once the deadline passes, "nivel1" is loaded.
-		if(Time.time > tiempo + 0)
+		if(Time.time > tiempo)
 		Application.LoadLevel("nivel1");
 	}
 }

@@ -11,7 +11,7 @@ public class siguiente8 : MonoBehaviour {
 	
 	public  void Update(){
 		// Once the deadline passes, the game returns to "menu".
-		if(Time.time > tiempo + 0)
+		if(Time.time > tiempo)
 		Application.LoadLevel("menu");
 	}
 }
