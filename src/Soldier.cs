@@ -6,9 +6,6 @@ public class Soldier : MonoBehaviour
 	public GameObject soldier;
 	public Transform myTransform;
 	public AudioClip pickupSound;
-	public Soldier()
-	{
-	}
 	
 	/// <summary>
 	/// Reacts only to the Player tag. It activates soldier and plays the clip once, then destroys

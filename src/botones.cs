@@ -6,9 +6,6 @@ public class botones : MonoBehaviour
 	public GameObject botonParar;
 	public GameObject botonCorrer;
 	public GameObject botonSaltar;
-	public botones()
-	{
-	}
 	
 	/// <summary>
 	/// Parks all three touch buttons at the world origin while the player is inside this volume.

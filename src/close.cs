@@ -6,9 +6,6 @@ public class close : MonoBehaviour
 	public GameObject doc;
 	public GameObject doc1;
 	public GUITexture paper;
-	public close()
-	{
-	}
 	
 	/// <summary>
 	/// Checks every touch each frame. A touch that begins inside the paper's screen rect removes

@@ -4,9 +4,6 @@ using UnityEngine;
 public class enemigobun : MonoBehaviour
 {
 	public GameObject enemigo;
-	public enemigobun()
-	{
-	}
 	
 	/// <summary>
 	/// Any collider activates enemigo, then the trigger removes itself so it fires once.

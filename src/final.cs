@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class final : MonoBehaviour
 {
-	public final()
-	{
-	}
-	
 	/// <summary>
 	/// Only the Player tag loads the "loading 6" scene. Other colliders are ignored.
 	/// </summary>

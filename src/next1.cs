@@ -3,10 +3,6 @@ using UnityEngine;
 [Serializable]
 public class next1 : MonoBehaviour
 {
-	public next1()
-	{
-	}
-	
 	/// <summary>
 	/// Any collider entering loads the "loading 7" scene, with no tag check.
 	/// </summary>

@@ -11,9 +11,6 @@ public class recogercam : MonoBehaviour
 	public GameObject door1;
 	public AudioClip pickupSound;
 	public Transform myTransform;
-	public recogercam()
-	{
-	}
 	
 	/// <summary>
 	/// The clip plays at myTransform rather than on this object, which is destroyed at the end of

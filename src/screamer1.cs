@@ -16,9 +16,6 @@ public class screamer1 : MonoBehaviour
 	public AudioClip pickupSound2;
 	public Transform myTransform2;
 	public AudioClip pickupSound3;
-	public screamer1()
-	{
-	}
 	
 	public virtual void Start() 
 	{

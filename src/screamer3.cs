@@ -7,9 +7,6 @@ public class screamer3 : MonoBehaviour
 	public AudioClip pickupSound1;
 	public Transform myTransform;
 	public bool entro;
-	public screamer3()
-	{
-	}
 	
 	public virtual void Start() => entro = true;
 	

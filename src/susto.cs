@@ -4,9 +4,6 @@ using UnityEngine;
 public class susto : MonoBehaviour
 {
 	public GameObject enemigo;
-	public susto()
-	{
-	}
 	
 	/// <summary>
 	/// Any collider activates enemigo, then the trigger removes itself so it fires once.
