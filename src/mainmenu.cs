@@ -2,8 +2,8 @@ using System;
 using UnityEngine;
 
 /// <summary>
-/// Only one panel is meant to show at a time. Each panel flag (auh, cargar, optons, Audiob, Videob)
-/// clears the others while its panel draws, so the switch shows on the next OnGUI pass.
+/// Only one panel is meant to show at a time. Each panel flag (principal, cargar, opciones, Audiob,
+/// Videob) clears the others while its panel draws, so the switch shows on the next OnGUI pass.
 /// </summary>
 [System.Serializable]
 public class mainmenu : MonoBehaviour {
@@ -31,8 +31,8 @@ public class mainmenu : MonoBehaviour {
 	public string quality="Quality";
 	public string back="START";
 	public string next="NEXT";
-	private bool auh;
-	private bool optons;
+	private bool principal;
+	private bool opciones;
 	private bool cargar;
 	private bool carga1;
 	public GUIStyle Buttonz;
@@ -47,9 +47,9 @@ public class mainmenu : MonoBehaviour {
 	public void Start (){
 		Screen.showCursor= true;
 		if (ismainmenu)
-			auh= true;
+			principal= true;
 		else
-			optons= true;
+			opciones= true;
 		cargar= false;
 		carga1 = false;
 	}
@@ -58,7 +58,7 @@ public class mainmenu : MonoBehaviour {
 	// The names are read on every pass but used only by the quality panel.
 	string[] names = QualitySettings.names;
 	
-		if (auh){
+		if (principal){
 			if (GUI.Button (new Rect ((Screen.width-300)/2,(Screen.height-200)/2,300,50),newgame,Buttonz)){
 				// New game wipes every saved game and writes the empty list to PlayerPrefs before
 				// showing the language panel, so earlier saves cannot be loaded afterwards.
@@ -66,7 +66,7 @@ public class mainmenu : MonoBehaviour {
 				LevelSerializer.SaveDataToPlayerPrefs();
 				if (pickupSound)
             		AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.5f);
-				optons= true;
+				opciones= true;
 			}
 			if (GUI.Button (new Rect ((Screen.width-300)/2,(Screen.height-50)/2,300,50),carga,Buttonz)){
 				if (pickupSound)
@@ -81,8 +81,8 @@ public class mainmenu : MonoBehaviour {
 			}	
 		}
 		if (cargar){
-			auh= false;
-			optons= false;	
+			principal= false;
+			opciones= false;	
 			
 			GUILayout.BeginArea (new Rect ((Screen.width-500)/2,(Screen.height-400)/2,700,350));
 			GUILayout.BeginVertical ();
@@ -103,13 +103,13 @@ public class mainmenu : MonoBehaviour {
 				if (pickupSound)
             		AudioSource.PlayClipAtPoint(pickupSound, myTransform.position, 0.5f);
 				cargar= false;
-				auh=true;
+				principal=true;
 				}
 			
 			}
 		
-		if (optons){
-			auh=false;
+		if (opciones){
+			principal=false;
 			cargar= false;	
 			
 			if (GUI.Button (new Rect ((Screen.width-200)/2,(Screen.height-150)/2,200,50),esp,Buttonz)){
@@ -136,18 +136,18 @@ public class mainmenu : MonoBehaviour {
 				}
 			}
 		if (Audiob){
-			optons = false;
+			opciones = false;
 			// Controls drawn later in this OnGUI pass use this skin.
 			GUI.skin = Slider;
 			// The slider writes the global listener volume directly, in the range 0 to 1.
 			AudioListener.volume = GUI.HorizontalSlider (new Rect ((Screen.width-500)/2,Screen.height/2,500,100), AudioListener.volume, 0.0f, 1.0f);
 			if (GUI.Button (new Rect ((Screen.width-200)/2,Screen.height-51,200,50),back,Buttonz)){
 				Audiob= false;
-				optons= true;
+				opciones= true;
 			}
 			}
 		if (Videob){
-			optons=false;
+			opciones=false;
 			GUI.Label(new Rect((Screen.width-300) /2 , (Screen.height-400)/2, 300, 100),quality,Textz);
 			GUILayout.BeginArea (new Rect ((Screen.width-200)/2,(Screen.height-200)/2,200,350));
 			GUILayout.BeginVertical ();
@@ -159,7 +159,7 @@ public class mainmenu : MonoBehaviour {
 			GUILayout.EndArea ();
 			if (GUI.Button (new Rect ((Screen.width-200)/2,Screen.height-51,200,50),back,Buttonz)){
 				Videob= false;
-				optons= true;
+				opciones= true;
 			}
 			}
 	}

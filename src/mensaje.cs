@@ -3,7 +3,7 @@ using UnityEngine;
 [System.Serializable]
 public class mensaje : MonoBehaviour
 {
-	private string avd;
+	private string texto;
 	public GUIStyle boton;
 	public bool entro;
 	public float tiempo;
@@ -17,10 +17,10 @@ public class mensaje : MonoBehaviour
 
 	public void OnGUI ()
 	{
-		// avd stays unset until Spanish or English is called. At 1920x1080 the 300x50 label sits
+		// texto stays unset until Spanish or English is called. At 1920x1080 the 300x50 label sits
 		// at (810, 440).
 		if (entro)
-			GUI.Label (new Rect ((Screen.width - 300) / 2, (Screen.height - 200) / 2, 300, 50), avd, boton);
+			GUI.Label (new Rect ((Screen.width - 300) / 2, (Screen.height - 200) / 2, 300, 50), texto, boton);
 	}
 
 	public void Start ()
@@ -65,11 +65,11 @@ public class mensaje : MonoBehaviour
 
 	public void Spanish ()
 	{
-		avd = "CIERRA LOS TANQUES DE GAS";
+		texto = "CIERRA LOS TANQUES DE GAS";
 	}
 
 	public void English ()
 	{
-		avd = "CLOSE GAS TANKS";
+		texto = "CLOSE GAS TANKS";
 	}
 }
